@@ -23,7 +23,7 @@ public class Check : MonoBehaviour {
 		{
 			GUI.DrawTexture (new Rect (Screen.width / 2.35f + Screen.width / 11.8f, Screen.height / 2 - Screen.height / 5f, Screen.width / 13f, Screen.height / 10), check);
 		}
-		if (MouseTexture.realizouAntissepsia)
+		if (MouseColider.realizouAntissepsia)
 		{
 			GUI.DrawTexture (new Rect (Screen.width / 2.35f + Screen.width / 11.8f, Screen.height / 3 + Screen.height / 6f, Screen.width / 13f, Screen.height / 10), check);
 		}

@@ -85,7 +85,7 @@ public class Menu : MonoBehaviour
 
 		ToggleProdutos.escolheuconf = 0;
 
-		MouseTexture.realizouAntissepsia = false;
+		MouseColider.realizouAntissepsia = false;
 
 		InstObj.colocouGarrote = "Não";
 		InstObj.pressionouBotaoGarrote = false;
@@ -126,7 +126,7 @@ public class Menu : MonoBehaviour
 				// Clears again the fields that the exercise may have changed since Start ran. Menu
 				// stays loaded from Start to this click, so scene order does not reset them in
 				// between.
-				MouseTexture.realizouAntissepsia = false;
+				MouseColider.realizouAntissepsia = false;
 				
 				historicoOpcoes.localEscolhidoHis = string.Empty;
 				

@@ -12,6 +12,10 @@ public class historicoOpcoes : MonoBehaviour
 		// Uses window id 0, the same id as the route popup, so the two windows must not be drawn
 		// in the same scene.
 		JanelaHist= GUI.Window(0,new Rect(Screen.width/2.8f+Screen.width/3.3f,Screen.height/3+Screen.height/4.2f,Screen.width/3f,Screen.height/4.8f), JanelaHistorico,"Histórico de opções");
+
+		if(GUI.Button(new Rect(Screen.width / 2 + Screen.width / 4, Screen.height / 2 + Screen.height / 2.5f, Screen.width/5.5f, Screen.height/14), "Concluido")) {
+			Application.LoadLevel("CenaSelecionarTarefa");
+		}
 	}
 
 	void JanelaHistorico(int id)
