@@ -8,6 +8,13 @@ public class JobTests
 {
 	static readonly string[] toTasks = { "click Iniciar Simulação", "click Intramuscular" };
 
+	/// <summary>Picks the region on the body, then goes through its injection scene to the report.</summary>
+	static void ToReport(Host host, string region)
+	{
+		foreach (var c in new[] { "click Escolher Local de Aplicação", "down " + region + " 500 400", "click Concluido", "click Aplicar Injeção", "click Concluir" })
+			host.Run(c);
+	}
+
 	static int Count(Host host, string line) { return host.Output.Split('\n').Count(l => l.Trim() == line); }
 
 	static bool CheckAt(float x, float y)
@@ -66,8 +73,7 @@ public class JobTests
 		Assert.Equal("Adolescente", OpcoesPerfil.idade);
 		Assert.Equal("1 ML", OpcoesPerfil.ML);
 		Assert.Contains("label Idade do Paciente: Adolescente Quantidade: 1 ML", host.Output);
-		foreach (var c in new[] { "click Escolher Local de Aplicação", "down DeltoideBD 500 400", "click Concluido", "click Aplicar Injeção", "click Concluir" })
-			host.Run(c);
+		ToReport(host, "DeltoideBD");
 		Assert.Contains("label Via de administração: Intramuscular Idade do Paciente: Adolescente Quantidade: 1 ML", host.Output);
 		Assert.Equal("CORRETO", Avaliacao.LocalSelecionado);
 	}
@@ -128,8 +134,7 @@ public class JobTests
 			var host = Session.Start("click Iniciar Simulação", "click Intramuscular", "click Realizar Higienização das Mãos");
 			foreach (var p in clicked) host.Run("down " + p);
 			host.Run("click Concluido");
-			foreach (var c in new[] { "click Escolher Local de Aplicação", "down Barriga 500 400", "click Concluido", "click Aplicar Injeção", "click Concluir" })
-				host.Run(c);
+			ToReport(host, "Barriga");
 			Assert.Contains(verdict, host.Output);
 		}
 
@@ -256,8 +261,8 @@ public class JobTests
 	{
 		var file = Path.GetTempFileName();
 		File.Delete(file);
-		var host = Session.Start("click Iniciar Simulação", "click Subcutânea", "click Escolher Local de Aplicação", "down Barriga 500 400",
-			"click Concluido", "click Aplicar Injeção", "click Concluir");
+		var host = Session.Start("click Iniciar Simulação", "click Subcutânea");
+		ToReport(host, "Barriga");
 		Assert.Contains("Ordem das tarefas: INCORRETA 1 - Escolher local de aplicação 2 - Aplicar injeção", host.Output);
 		Assert.Contains("label Local escolhido: CORRETO - Abdome", host.Output);
 		host.Run("click Próxima página");
