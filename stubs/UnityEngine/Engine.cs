@@ -131,7 +131,11 @@ namespace UnityEngine
 			if (o is GameObject go)
 			{
 				objects.Remove(go);
-				foreach (var c in go.components) c.destroyed = true;
+				foreach (var c in go.components)
+				{
+					c.destroyed = true;
+					if (c is Behaviour b) started.Remove(b);
+				}
 			}
 			else if (o is Component c)
 				c.gameObject.components.Remove(c);
