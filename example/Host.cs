@@ -47,7 +47,7 @@ public class Host
 				case "down":
 				case "drag":
 					bool at = words.Length > 3 && float.TryParse(words[^2], out _) && float.TryParse(words[^1], out _);
-					var target = Find(string.Join(" ", words.Skip(1).Take(words.Length - (at ? 3 : 1))));
+					var target = Find(NameBefore(words, at ? 2 : 0));
 					if (at) Input.mousePosition = new Vector3(Number(words[^2]), Number(words[^1]), 0);
 					Engine.Send(target, words[0] == "down" ? "OnMouseDown" : "OnMouseDrag");
 					break;
@@ -55,10 +55,10 @@ public class Host
 				case "release": Input.SetMouseButton((int)Number(rest), false); break;
 				case "axis": Input.SetAxis("Mouse X", Number(rest)); break;
 				case "move":
-					Find(string.Join(" ", words.Skip(1).Take(words.Length - 4))).transform.position =
+					Find(NameBefore(words, 3)).transform.position =
 						new Vector3(Number(words[^3]), Number(words[^2]), Number(words[^1]));
 					break;
-				case "toggle": Find(string.Join(" ", words.Skip(1).SkipLast(1))).GetComponent<Toggle>().isOn = words[^1] == "on"; break;
+				case "toggle": Find(NameBefore(words, 1)).GetComponent<Toggle>().isOn = words[^1] == "on"; break;
 				case "field": Find(words[1]).GetComponent<InputField>().text = string.Join(" ", words.Skip(2)); break;
 				case "haptic":
 					if (words[1] == "depth") PluginImport.depth = Number(words[2]);
@@ -81,6 +81,9 @@ public class Host
 		}
 		return Output = Frames(frames, words[0] == "click");
 	}
+
+	/// <summary>The object's name: the words after the command, less the last few (it may hold spaces).</summary>
+	static string NameBefore(string[] words, int trailing) { return string.Join(" ", words.Skip(1).Take(words.Length - 1 - trailing)); }
 
 	static float Number(string text) { return float.Parse(text, CultureInfo.InvariantCulture); }
 

@@ -20,13 +20,13 @@ namespace UnityEngine
 
 	public static class Engine
 	{
-		/// <summary>Builds each scene by name: creates its objects and wires their fields.</summary>
-		public static Dictionary<string, Action> Scenes = new Dictionary<string, Action>();
 		public static string SceneName;
 		public static bool QuitRequested;
 		public static readonly List<string> Log = new List<string>();
 		public static List<GuiItem> Drawn = new List<GuiItem>();
 
+		/// <summary>Builds each scene by name: creates its objects and wires their fields.</summary>
+		static Dictionary<string, Action> scenes;
 		internal static readonly List<GameObject> objects = new List<GameObject>();
 		static readonly List<Object> pendingDestroy = new List<Object>();
 		static readonly HashSet<Behaviour> started = new HashSet<Behaviour>();
@@ -39,7 +39,7 @@ namespace UnityEngine
 		/// <summary>Boots the engine afresh and builds the first scene.</summary>
 		public static void Start(Dictionary<string, Action> scenes, string first)
 		{
-			Scenes = scenes;
+			Engine.scenes = scenes;
 			objects.Clear(); pendingDestroy.Clear(); started.Clear(); Log.Clear(); Drawn = new List<GuiItem>();
 			QuitRequested = false; pendingScene = null; time = 0; click = typed = null;
 			Input.Reset();
@@ -76,7 +76,7 @@ namespace UnityEngine
 			if (pendingScene == null) return false;
 			var name = pendingScene;
 			pendingScene = null;
-			if (!Scenes.ContainsKey(name))
+			if (!scenes.ContainsKey(name))
 			{
 				Log.Add("Scene '" + name + "' couldn't be loaded: it is not in the scene table");
 				return false;
@@ -97,7 +97,7 @@ namespace UnityEngine
 		static void Build(string name)
 		{
 			SceneName = name;
-			Scenes[name]();
+			scenes[name]();
 		}
 
 		static IEnumerable<GameObject> Active() { return objects.Where(o => o.activeSelf).ToList(); }
