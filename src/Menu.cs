@@ -99,6 +99,13 @@ public class Menu : MonoBehaviour
 		ColiderBundaHaptic.distancia = 0;
 		
 		ColisionAgu.angulo = 0;
+		AvaliaAngulo.anguloDepoisqueColidiu = 0;
+		
+		ArrastaBase.botPress = false;
+		ArrastaBase.tempo = 0;
+		ArrastaBase.realizouApiracao = "NÃO REALIZOU";
+		ArrastaBase.raioPenetracao = 0;
+		Garrote.retirouGarrote = "Não";
 		
 		HapticGluteo.idEscolhido = -1;
 		HapticGluteo.isActive = true;

@@ -39,6 +39,19 @@ public class JobTests
 		Assert.Equal("CenaSelecionarVia", Engine.SceneName);
 		Assert.Equal("", historicoOpcoes.localEscolhidoHis);
 
+		// A session that inserted the needle, aspirated and released the tourniquet, then a new one that does neither.
+		host = Session.Start("click Iniciar Simulação", "click Endovenosa", "click Escolher Local de Aplicação", "down MeioBD 500 400", "click Concluido",
+			"click Realizar Antissepsia", "click Colocar Garrote", "click Concluido", "click Aplicar Injeção", "haptic depth 0.95", "haptic button1 on",
+			"haptic button2 on", "haptic button1 off", "haptic button2 off", "haptic depth 0", "click Soltar Garrote");
+		Assert.Equal(("Sim", true), (Garrote.retirouGarrote, ArrastaBase.botPress));
+		host.Run("click Menu inicial");
+		host.Run("click Iniciar Simulação");
+		host.Run("click Subcutânea");
+		ToReport(host, "Barriga");
+		host.Run("click Próxima página");
+		Assert.Contains("Retirou garrote antes de inserir o medicamento: Não", host.Output);
+		Assert.Contains("Aspiração da seringa: NÃO REALIZOU Ângulo de introdução da agulha: INCORRETA - 0° Introdução da agulha: INCORRETA", host.Output);
+
 		Session.Start("click Sair", "click Sim");
 		Assert.True(Engine.QuitRequested);
 	}
