@@ -80,6 +80,7 @@ public class Menu : MonoBehaviour
 		
 		GUIantissepsia.ativamao = true;
 		GUILavagem.contadorPontos = 0;
+		SelPontoFriccao.pontosContados.Clear ();
 		
 		ToggleProdutos.escolheuProduto = string.Empty; 
 

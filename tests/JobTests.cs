@@ -147,6 +147,10 @@ public class JobTests
 			var host = Session.Start("click Iniciar Simulação", "click Intramuscular", "click Realizar Higienização das Mãos");
 			foreach (var p in clicked) host.Run("down " + p);
 			host.Run("click Concluido");
+			host.Run("click Realizar Higienização das Mãos");
+			host.Run("down B1ME");
+			host.Run("click Concluido");
+			Assert.Equal(clicked.Distinct().Count(), GUILavagem.contadorPontos);
 			ToReport(host, "Barriga");
 			Assert.Contains(verdict, host.Output);
 		}
