@@ -58,6 +58,7 @@ public class HapticGluteo : MonoBehaviour
 
 	void Start () 
 	{
+		StartCoroutine (FlashLabel ());
 		// Each syringe model is enabled only when its exact name matches; an empty or unknown name
 		// leaves every syringe hidden.
 		if (CenaObjetos.seringaEscolhida == "seringaInsulina") 
@@ -154,8 +155,7 @@ public class HapticGluteo : MonoBehaviour
 		{
 			isActive = !isActive;
 
-			// displayLabel is toggled by FlashLabel. Until that coroutine runs it stays true, so
-			// the prompt shows steadily.
+			// displayLabel is toggled by FlashLabel, so the prompt blinks.
 			if (displayLabel == true)
 				GUI.Label (new Rect (Screen.width / 1.85f - Screen.width / 1.9f, Screen.height / 3 + Screen.height / 4.2f, Screen.width / 3.3f, Screen.height / 10), FraseSegurarMusculo);
 

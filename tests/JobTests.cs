@@ -240,6 +240,15 @@ public class JobTests
 		Assert.NotNull(GameObject.Find("agulha30X8"));
 		host.Run("click Segurar o músculo");
 		Assert.Equal("Segurar o músculo", HapticGluteo.opcaoEscolhida);
+		// The prompt blinks: shown for 0.7 s, hidden for 0.1 s.
+		const string prompt = "label Clique com o mouse para selecionar a posição inicial e a posição final em que o músculo deve ser segurado!";
+		Assert.Contains(prompt, host.Output);
+		host.Run("frames 32");
+		Assert.Contains(prompt, host.Output);
+		host.Run("frames 1");
+		Assert.DoesNotContain(prompt, host.Output);
+		host.Run("frames 5");
+		Assert.Contains(prompt, host.Output);
 		Assert.DoesNotContain("window Selecionar Via de Treinamento", host.Output);
 		host.Run("down default 400 300");
 		host.Run("down default 460 300");

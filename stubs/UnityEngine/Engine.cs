@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine's player loop (not part of Unity's API): the scene table, the frame
-// (Awake/Start, Update, LateUpdate, OnGUI, end-of-frame Destroy and scene load), the console log,
+// (Awake/Start, Update, coroutines, LateUpdate, OnGUI, end-of-frame Destroy and scene load), the console log,
 // the IMGUI record of the last frame and the clicks and typed text the host queues.
 using System;
 using System.Collections.Generic;
@@ -31,6 +31,7 @@ namespace UnityEngine
 		static readonly List<Object> pendingDestroy = new List<Object>();
 		static readonly HashSet<Behaviour> started = new HashSet<Behaviour>();
 		static string pendingScene;
+		static readonly List<(Behaviour owner, System.Collections.IEnumerator routine, float until)> coroutines = new List<(Behaviour, System.Collections.IEnumerator, float)>();
 		internal static float time;
 		internal static bool inOnGUI;
 		internal static int depth;
@@ -40,7 +41,7 @@ namespace UnityEngine
 		public static void Start(Dictionary<string, Action> scenes, string first)
 		{
 			Engine.scenes = scenes;
-			objects.Clear(); pendingDestroy.Clear(); started.Clear(); Log.Clear(); Drawn = new List<GuiItem>();
+			objects.Clear(); pendingDestroy.Clear(); started.Clear(); coroutines.Clear(); Log.Clear(); Drawn = new List<GuiItem>();
 			QuitRequested = false; pendingScene = null; time = 0; click = typed = null;
 			Input.Reset();
 			Build(first);
@@ -66,6 +67,9 @@ namespace UnityEngine
 			foreach (var b in fresh) Call(b, "Awake");
 			foreach (var b in fresh) Call(b, "Start");
 			Broadcast("Update");
+			coroutines.RemoveAll(c => c.owner == null);
+			foreach (var c in coroutines.ToList())
+				if (c.until - time < Time.deltaTime / 2) { coroutines.Remove(c); Resume(c.owner, c.routine); }
 			Broadcast("LateUpdate");
 			Drawn = new List<GuiItem>();
 			inOnGUI = true;
@@ -121,6 +125,15 @@ namespace UnityEngine
 			{
 				Log.Add(e.InnerException.GetType().Name + ": " + e.InnerException.Message);
 			}
+		}
+
+		/// <summary>Runs a coroutine to its next yield and keeps it until the time it waits for.</summary>
+		internal static void Resume(Behaviour owner, System.Collections.IEnumerator routine)
+		{
+			try { if (!routine.MoveNext()) return; }
+			catch (Exception e) { Log.Add(e.GetType().Name + ": " + e.Message); return; }
+			var wait = routine.Current as WaitForSeconds;
+			coroutines.Add((owner, routine, time + (wait == null ? 0 : wait.seconds)));
 		}
 
 		internal static void Destroy(Object o) { if (o != null && !pendingDestroy.Contains(o)) pendingDestroy.Add(o); }

@@ -99,6 +99,9 @@ namespace UnityEngine
 	public class MonoBehaviour : Behaviour
 	{
 		public static void print(object message) { Debug.Log(message); }
+
+		/// <summary>Runs the routine to its first yield; the engine resumes it each frame after Update.</summary>
+		public void StartCoroutine(System.Collections.IEnumerator routine) { Engine.Resume(this, routine); }
 	}
 
 	/// <summary>Looks along +z from its position, 60 degrees vertical field of view, on a 1024 x 768 screen.</summary>
@@ -171,6 +174,7 @@ namespace UnityEngine
 
 	public class WaitForSeconds
 	{
-		public WaitForSeconds(float seconds) { }
+		internal readonly float seconds;
+		public WaitForSeconds(float seconds) { this.seconds = seconds; }
 	}
 }
