@@ -36,7 +36,7 @@ public static class Scenes
 			["CenaLavagemMaos"] = HandWashing,
 			["CenaCorpo"] = Body,
 			["RealizarAntis"] = Antisepsis,
-			["CenaAva"] = () => { Add<GravarArquivo>(Obj("GravarArquivo")); Add<Avaliacao>(Obj("Avaliacao")); Add<CarregaBotaoAvalia>(Obj("CarregaBotaoAvalia")); },
+			["CenaAva"] = () => { Add<CarregaBotaoAvalia>(Obj("CarregaBotaoAvalia")); Add<GravarArquivo>(Obj("GravarArquivo")); Add<Avaliacao>(Obj("Avaliacao")); },
 		};
 		foreach (var name in Injection) table[name] = () => InjectionScene(name);
 		return table;
