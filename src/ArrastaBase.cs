@@ -66,7 +66,7 @@ public class ArrastaBase : MonoBehaviour
             contador++;
             if (x >= -0.03)
             {
-                transform.Translate(0, 0, -0.0009f);
+                transform.Translate(0, 0, -0.0001f);
                 x -= 0.0001f;
                 // This adds 0.01 per frame held, so 100 frames give 1.
                 ml += 0.01f;
