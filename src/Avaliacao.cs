@@ -55,7 +55,8 @@ public class Avaliacao : MonoBehaviour
     /// </summary>
     public static string tamanhoPregaMuscular = "";
     /// <summary>
-    /// Never reset to a failing word, so it stays blank unless one of the skin fold checks passes.
+    /// Start sets it to "INCORRETO" only for the subcutaneous route, so other routes show a blank
+    /// value unless a skin fold check below passes.
     /// </summary>
     public static string tamanhoPregaCutanea = "";
     public static string agulacaoAgulha = "INCORRETA";
@@ -230,6 +231,7 @@ public class Avaliacao : MonoBehaviour
         }
         if (SelecionarVia.viaEscolhida == "Subcutânea")
         {
+            tamanhoPregaCutanea = "INCORRETO";
             // Subcutânea volumes above 2 ML never pass, whatever the site.
             if (OpcoesPerfil.ML == "0,5 ML" || OpcoesPerfil.ML == "1 ML" || OpcoesPerfil.ML == "1,5 ML" || OpcoesPerfil.ML == "2 ML" )
             {
@@ -270,30 +272,30 @@ public class Avaliacao : MonoBehaviour
         //hisMeio
         if (historicoOpcoes.localEscolhidoHis == "Região dorsoglutea esquerda" || historicoOpcoes.localEscolhidoHis == "Região dorsoglutea direita")
         {
-            // distancia is compared against a limit in scene units that differs per site; only an
-            // upper bound is checked, so any smaller value, including zero, is accepted.
-            if (ColiderBundaHaptic.distancia <= .21f) // minimo de 5cm ao máximo de 7cm
+            // distancia is in scene units whose scale differs per site: each upper limit stands for
+            // the maximum in cm and the lower one for the minimum, in the same proportion.
+            if (ColiderBundaHaptic.distancia >= .15f && ColiderBundaHaptic.distancia <= .21f) // minimo de 5cm ao máximo de 7cm
             {
                 tamanhoPregaMuscular = "ACEITÁVEL";
             }
         }
         if (historicoOpcoes.localEscolhidoHis == "Deltóide do braço direito" || historicoOpcoes.localEscolhidoHis == "Deltóide do braço esquerdo")
         {
-            if (ColiderBundaHaptic.distancia <= .3f) // minimo de 5cm ao máximo de 7cm
+            if (ColiderBundaHaptic.distancia >= .214f && ColiderBundaHaptic.distancia <= .3f) // minimo de 5cm ao máximo de 7cm
             {
                 tamanhoPregaMuscular = "ACEITÁVEL";
             }
         }
         if (historicoOpcoes.localEscolhidoHis == "Região ventroglútea esquerda" || historicoOpcoes.localEscolhidoHis == "Região ventroglútea direita")
         {
-            if (ColiderBundaHaptic.distancia <= .28f) // minimo de 5cm ao máximo de 7cm
+            if (ColiderBundaHaptic.distancia >= .2f && ColiderBundaHaptic.distancia <= .28f) // minimo de 5cm ao máximo de 7cm
             {
                 tamanhoPregaMuscular = "ACEITÁVEL";
             }
         }
         if (historicoOpcoes.localEscolhidoHis == "Vasto Lateral da perna direita" || historicoOpcoes.localEscolhidoHis == "Vasto Lateral da perna esquerda")
         {
-            if (ColiderBundaHaptic.distancia <= .27f) // minimo de 5cm ao máximo de 7cm
+            if (ColiderBundaHaptic.distancia >= .193f && ColiderBundaHaptic.distancia <= .27f) // minimo de 5cm ao máximo de 7cm
             {
                 tamanhoPregaMuscular = "ACEITÁVEL";
             }
@@ -305,7 +307,7 @@ public class Avaliacao : MonoBehaviour
         if (historicoOpcoes.localEscolhidoHis == "Area escapular das costas (Lado esquerdo)" || historicoOpcoes.localEscolhidoHis == "Area escapular das costas (Lado direito)")
         {
             
-                if (ColiderBundaHaptic.distancia <= .15f) // minimo de 1,5cm cm ao máximo de 3cm
+                if (ColiderBundaHaptic.distancia >= .075f && ColiderBundaHaptic.distancia <= .15f) // minimo de 1,5cm cm ao máximo de 3cm
                 {
                     tamanhoPregaCutanea = "ACEITÁVEL";
                 }
@@ -314,7 +316,7 @@ public class Avaliacao : MonoBehaviour
         if (historicoOpcoes.localEscolhidoHis == "Região glútea ventral esquerda" || historicoOpcoes.localEscolhidoHis == "Região glútea ventral direita")
         {
             
-                if (ColiderBundaHaptic.distancia <= .16f) // minimo de 1,5cm cm ao máximo de 3cm
+                if (ColiderBundaHaptic.distancia >= .08f && ColiderBundaHaptic.distancia <= .16f) // minimo de 1,5cm cm ao máximo de 3cm
                 {
                     tamanhoPregaCutanea = "ACEITÁVEL";
                 }
@@ -322,7 +324,7 @@ public class Avaliacao : MonoBehaviour
 
         if (historicoOpcoes.localEscolhidoHis == "Abdome")
         {
-            if (ColiderBundaHaptic.distancia <= .224f) // minimo de 1,5cm cm ao máximo de 3cm
+            if (ColiderBundaHaptic.distancia >= .112f && ColiderBundaHaptic.distancia <= .224f) // minimo de 1,5cm cm ao máximo de 3cm
             {
                 tamanhoPregaCutanea = "ACEITÁVEL";
             }
@@ -330,7 +332,7 @@ public class Avaliacao : MonoBehaviour
 
         if (historicoOpcoes.localEscolhidoHis == "Região posterior externa do braço direito" || historicoOpcoes.localEscolhidoHis == "Região posterior externa do braço esquerdo")
         {
-                if (ColiderBundaHaptic.distancia <= .3f)
+                if (ColiderBundaHaptic.distancia >= .15f && ColiderBundaHaptic.distancia <= .3f)
                 {
                     tamanhoPregaCutanea = "ACEITÁVEL";
                 }
@@ -338,7 +340,7 @@ public class Avaliacao : MonoBehaviour
 
         if (historicoOpcoes.localEscolhidoHis == "Face anterior da coxa direita" || historicoOpcoes.localEscolhidoHis == "Face anterior da coxa esquerda")
          {
-                if (ColiderBundaHaptic.distancia <= .186f)
+                if (ColiderBundaHaptic.distancia >= .093f && ColiderBundaHaptic.distancia <= .186f)
                 {
                     tamanhoPregaCutanea = "ACEITÁVEL";
                 }
