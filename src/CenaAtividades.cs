@@ -190,8 +190,8 @@ public Color aColor = new Vector4(1,1,1,0);
 
 			if (GUI.Button (new Rect (Screen.width / 7f - Screen.width / 16, Screen.height / 3 + Screen.height/5.4f,  Screen.width / 5.5f, Screen.height / 14), "Aplicar Injeção")) {
 				// Picks the scene by an exact match on the stored site text, so accents, case and
-				// spacing must match it exactly. If nothing matches, no scene is loaded, but the
-				// step is still recorded below.
+				// spacing must match it exactly. If no site was chosen, no scene is loaded and the
+				// step is not recorded below.
 				if (historicoOpcoes.localEscolhidoHis == "Região dorsoglutea esquerda" || historicoOpcoes.localEscolhidoHis == "Região dorsoglutea direita") {
 					Application.LoadLevel ("CenaDorsogluteo");
 				}
@@ -260,8 +260,10 @@ public Color aColor = new Vector4(1,1,1,0);
 				if (historicoOpcoes.localEscolhidoHis == "Area escapular das costas (Lado direito)") {
 					Application.LoadLevel ("AreaEscapularesCostas");
 				} 
-				// The step is counted whether or not a scene was chosen above.
-				clicouInjecao++;
+				// The step is counted only once a site was chosen above.
+				if (historicoOpcoes.localEscolhidoHis != "") {
+					clicouInjecao++;
+				}
 				if (clicouInjecao == 1) {
 					for (int x = 0; x <= 5; x++) {
 						if (tarefas [x] == "") {
