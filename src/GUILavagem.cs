@@ -80,9 +80,9 @@ public class GUILavagem : MonoBehaviour {
 		
 		
 	
-		// While escolheuconf stays 1, the animated hands and the water are shown, the static hand
-		// prefabs are hidden, and all 22 marker renderers on both hands are turned off.
-		if(ToggleProdutos.escolheuconf == 1){
+		// Once escolheuconf is 1, the first GUI call shows the animated hands and the water, hides
+		// the static hand prefabs and turns off all 22 marker renderers on both hands.
+		if(ToggleProdutos.escolheuconf == 1 && maodinst == 0){
 				maoD.SetActive (true);
 				maoE.SetActive (true);
 				PrefMaoD.SetActive (false);

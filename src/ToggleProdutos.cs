@@ -19,7 +19,7 @@ public class ToggleProdutos : MonoBehaviour {
 	void Update () 
 	{
 	
-		if(alcool.isOn) 
+		if(alcool.isOn && (escolheuProduto != "Álcool" || !Sabao.isOn && !Nenhum.isOn)) 
 		{
 			Debug.Log("escolheu alccol");
 			escolheuProduto = "Álcool";
@@ -31,17 +31,17 @@ public class ToggleProdutos : MonoBehaviour {
 
 
 		}
-		if(Sabao.isOn)
+		if(Sabao.isOn && (escolheuProduto != "Sabão" || !alcool.isOn && !Nenhum.isOn))
 		{
 			Debug.Log("escolehu Sabao");
 			escolheuProduto = "Sabão";
 			escolheuconf++;
-			// The checks run in order, so when several toggles are on in one frame, Nenhum takes
-			// priority, then Sabao.
+			// While another toggle is on, the stored product's block is skipped, so the toggle just
+			// ticked wins.
 			alcool.isOn = false;
 			Nenhum.isOn = false;
 		}
-		if(Nenhum.isOn)
+		if(Nenhum.isOn && (escolheuProduto != "Nenhum" || !alcool.isOn && !Sabao.isOn))
 		{
 			Debug.Log("escolehu nenhum");
 			escolheuProduto ="Nenhum";
