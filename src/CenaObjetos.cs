@@ -101,7 +101,7 @@ public class CenaObjetos : MonoBehaviour {
         {
             // Screen.width / 16 is integer division, but Screen.width / 2.5f is float. At
             // 1920x1080: x = 768 - 120 = 648, y = 540 - 196.4 = 343.6, width 685.7, height 225.
-            windowPouUP = GUI.Window(0, new Rect((Screen.width / 2.5f - Screen.width / 16), Screen.height / 2 - (Screen.height / 5.5f), (Screen.width / 2.8f), (Screen.height / 4.8f)), JanelaPouUp, "Selecionar Via de Treinamento");
+            windowPouUP = GUI.Window(2, new Rect((Screen.width / 2.5f - Screen.width / 16), Screen.height / 2 - (Screen.height / 5.5f), (Screen.width / 2.8f), (Screen.height / 4.8f)), JanelaPouUp, "Selecionar Via de Treinamento");
         }
         // Width/2 minus width/2 is always 0, so this fills the whole screen from the top-left
         // corner.

@@ -91,7 +91,7 @@ public class ColiderBundaHaptic : MonoBehaviour {
 		else{
 			
 			pos2 = new Vector3 (pMouseClique.x, pMouseClique.y, pMouseClique.z);
-			Physics.Raycast (pos1, new Vector3 (0, 0, 1), out hitPos2);
+			Physics.Raycast (pos2, new Vector3 (0, 0, 1), out hitPos2);
 		}
 		
 		

@@ -50,6 +50,7 @@ public class GravarArquivo : MonoBehaviour {
 		// Append mode: each export adds a report to the end of the file, and the file is created
 		// if it does not exist.
 		StreamWriter sw=new StreamWriter(_file,true);
+		using (sw) {
 	
 		// Reads the static results from the other scenes; values not set in this session print as
 		// they are.
@@ -60,8 +61,8 @@ public class GravarArquivo : MonoBehaviour {
 		sw.WriteLine(
 	 	"------------------------------------------------------------------------------------------");
 		sw.WriteLine("Ordem das tarefas: " + Avaliacao.respOrdemTarefas + "          Ordem Correta:" );
-		// CenaAtividades.tarefas must hold at least five entries or this throws before the file is
-		// closed.
+		// CenaAtividades.tarefas must hold at least five entries or this throws; the using block
+		// still closes the file.
 		sw.WriteLine("1 - " + CenaAtividades.tarefas[0] + "           1 - Escolher materiais para procedimento");
 		sw.WriteLine("2 - " + CenaAtividades.tarefas[1] + "           2 - Higienização das mãos");
 		sw.WriteLine("3 - " + CenaAtividades.tarefas[2] + "           3- Escolher local de aplicação");
@@ -94,6 +95,7 @@ public class GravarArquivo : MonoBehaviour {
 		// A blank line separates consecutive reports in the same file.
 		sw.WriteLine();
 		sw.Close();
+		}
 	}
 	
 	//CLEAR DATA FROM THE TEXT FIELDS
@@ -113,15 +115,15 @@ public class GravarArquivo : MonoBehaviour {
 		///Janela gravar
 		if(abrirJanela)
 		{
-			// Both export windows use id 1 and can be open together, since confirming sets the
-			// message flag without closing this one.
+			// The two export windows can be open together, since confirming sets the message flag
+			// without closing this one, so each has its own id.
 			windowPouUP = GUI.Window(1, new Rect(Screen.width / 2.5f - Screen.width / 16,Screen.height / 2 - Screen.height / 5.5f, Screen.width / 2.8f, Screen.height/4.8f), JanelaGravar, "Exportar Arquivo");
 		}
 		
 		///Janela compos
 		if(abriJanelaMenssagem)
 		{
-			windowPouUP = GUI.Window(1, new Rect(Screen.width / 2.2f - Screen.width / 16,Screen.height / 2 - Screen.height / 5.5f, Screen.width / 4.5f, Screen.height/4.8f), JanelaDadosGravados, "Exportar Arquivo");
+			windowPouUP = GUI.Window(2, new Rect(Screen.width / 2.2f - Screen.width / 16,Screen.height / 2 - Screen.height / 5.5f, Screen.width / 4.5f, Screen.height/4.8f), JanelaDadosGravados, "Exportar Arquivo");
 		}
 		
 		
