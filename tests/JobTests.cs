@@ -107,7 +107,7 @@ public class JobTests
 			Assert.Equal(scene, Engine.SceneName);
 			host.Run("click Concluido");
 		}
-		Assert.Equal(new[] { "Aplicar injeção", "Realizar antissepsia", "Escolher materiais para procedimento", "Higienização das mãos", "Escolher local de aplicação" },
+		Assert.Equal(new[] { "Realizar antissepsia", "Escolher materiais para procedimento", "Higienização das mãos", "Escolher local de aplicação", "" },
 			CenaAtividades.tarefas);
 		Assert.Equal(1, Count(host, "texture check"));
 		Assert.True(CheckAt(1024 / 2.35f - 1024 / 5.8f, 384 - 768 / 5f));
@@ -115,6 +115,10 @@ public class JobTests
 		Assert.Contains("window Selecionar tarefa", host.Output);
 		host.Run("click Ok");
 		Assert.DoesNotContain("window Selecionar tarefa", host.Output);
+		foreach (var c in new[] { "click Escolher Local de Aplicação", "down Barriga 500 400", "click Concluido", "click Aplicar Injeção" })
+			host.Run(c);
+		Assert.Equal("Abdome", Engine.SceneName);
+		Assert.Equal("Aplicar injeção", CenaAtividades.tarefas[4]);
 	}
 
 	[Fact]
@@ -272,6 +276,8 @@ public class JobTests
 		host.Run("frames 299");
 		host.Run("haptic button2 off");
 		Assert.InRange(ArrastaBase.tempo, 5.98f, 6.02f);
+		// Aspirating draws the syringe back as far as its tracked position says, 0.0001 a frame.
+		Assert.InRange(GameObject.Find("Seringa").transform.position.z, -0.028f, -0.026f);
 		host.Run("click Soltar Músculo");
 		Assert.DoesNotContain(Engine.Objects, o => o.name == "Cube 1(Clone)");
 		host.Run("exit default InjectionMarker");

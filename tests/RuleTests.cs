@@ -125,9 +125,11 @@ public class RuleTests
 	[Theory]
 	[InlineData("Intramuscular", "Região dorsoglutea direita", 0.21f, "ACEITÁVEL", "")]
 	[InlineData("Intramuscular", "Região dorsoglutea direita", 0.22f, "INCORRETO", "")]
+	[InlineData("Intramuscular", "Região dorsoglutea direita", 0.14f, "INCORRETO", "")]
 	[InlineData("Intramuscular", "Deltóide do braço direito", 0.3f, "ACEITÁVEL", "")]
 	[InlineData("Subcutânea", "Abdome", 0.224f, "", "ACEITÁVEL")]
-	[InlineData("Subcutânea", "Abdome", 0.23f, "", "")]
+	[InlineData("Subcutânea", "Abdome", 0.23f, "", "INCORRETO")]
+	[InlineData("Subcutânea", "Abdome", 0.1f, "", "INCORRETO")]
 	[InlineData("Subcutânea", "Face anterior da coxa direita", 0.186f, "", "ACEITÁVEL")]
 	public void Folds_are_graded_by_site(string route, string site, float distance, string muscle, string skin)
 	{
@@ -161,7 +163,7 @@ public class RuleTests
 
 		host = Session.Start("click Iniciar Simulação", "click Intramuscular", "click Realizar Higienização das Mãos");
 		var names = new[] { "alcool", "Sabao", "Nenhum" };
-		foreach (var (name, product) in new[] { ("Nenhum", "Nenhum"), ("Sabao", "Sabão"), ("alcool", "Álcool") })
+		foreach (var (name, product) in new[] { ("Nenhum", "Nenhum"), ("Sabao", "Sabão"), ("alcool", "Álcool"), ("Nenhum", "Nenhum") })
 		{
 			host.Run("toggle " + name + " on");
 			Assert.Equal(product, ToggleProdutos.escolheuProduto);
