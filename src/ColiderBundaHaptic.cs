@@ -159,10 +159,10 @@ public class ColiderBundaHaptic : MonoBehaviour {
 			
 		// A one-shot signal from HapticGluteo: restore the system cursor, end palpation mode and
 		// consume the flag.
-		if(HapticGluteo.a){
+		if(HapticGluteo.soltouTecnica){
 			Cursor.visible = true;
 			ativarApalpar=false;
-			HapticGluteo.a=false;
+			HapticGluteo.soltouTecnica=false;
 		}
 		
 		

@@ -34,7 +34,7 @@ public class HapticGluteo : MonoBehaviour
 	/// The static flags below carry over between scene loads, so Menu.Start resets them; any new
 	/// static here needs a reset there too.
 	/// </summary>
-	public static bool a = false;
+	public static bool soltouTecnica = false;
 	public static bool destroiObjeto = false;
 	bool displayLabel = true;
 	float transladaz = 1.6f;
@@ -161,7 +161,7 @@ public class HapticGluteo : MonoBehaviour
 
 			if (GUI.Button (new Rect (Screen.width / 1.7f - Screen.width / 5.1f, Screen.height / 2 + Screen.height / 3.0f, Screen.width / 5.5f, Screen.height / 15), "Soltar Músculo")) 
 			{
-				a = true;
+				soltouTecnica = true;
 				destroiObjeto = true;
 			}
 			
@@ -176,7 +176,7 @@ public class HapticGluteo : MonoBehaviour
 
 			if (GUI.Button (new Rect (Screen.width / 1.7f - Screen.width / 5.1f, Screen.height / 2 + Screen.height / 3.0f, Screen.width / 5.5f, Screen.height / 15), "Soltar prega cutânea")) 
 			{
-				a = true;
+				soltouTecnica = true;
 				destroiObjeto = true;
 			}
 			
@@ -190,7 +190,7 @@ public class HapticGluteo : MonoBehaviour
 				GUI.Label (new Rect (Screen.width / 1.85f - Screen.width / 1.9f, Screen.height / 3 + Screen.height / 4.2f, Screen.width / 3.3f, Screen.height / 10), FraseDistenderPele);
 			if (GUI.Button (new Rect (Screen.width / 1.7f - Screen.width / 5.1f, Screen.height / 2 + Screen.height / 3.0f, Screen.width / 5.5f, Screen.height / 15), "Soltar pele")) 
 			{
-				a = true;
+				soltouTecnica = true;
 				destroiObjeto = true;
 			}
 			
@@ -206,7 +206,7 @@ public class HapticGluteo : MonoBehaviour
 			
 			if (GUI.Button (new Rect (Screen.width / 1.7f - Screen.width / 5.1f, Screen.height / 2 + Screen.height / 3.0f, Screen.width / 5.5f, Screen.height / 15), "Concluir palpação")) 
 			{
-				a = true;
+				soltouTecnica = true;
 				destroiObjeto = true;
 			}
 			
